@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class BoxCamera : MonoBehaviour {
+	
+	private Camera my;
+	
+	private Transform myTransform;
+	
+	void Start(){
+		my = GetComponent<Camera>();
+		myTransform = transform;
+	}
+	
+	void Update () {
+		// Half-width is size times width/height, so the view stays 8 units wide.
+		my.orthographicSize = 4f * Screen.height / Screen.width;
+		myTransform.position = new Vector3(myTransform.position.x,my.orthographicSize-0.6f,myTransform.position.z);
+	}
+
+}
