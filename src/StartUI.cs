@@ -12,6 +12,7 @@ public class StartUI : MonoBehaviour {
 	{
 		// Progress is loaded before ShowButtonTexture runs at the end of Start.
 		GameManger.Load();
+		UMengManger.inter.Init();
 		startButton.onClick+= new UIEventListener.VoidDelegate(startButton_OnClick);
 		unlimiteGameButon.onClick+= new UIEventListener.VoidDelegate(unlimiteGameButton_OnClick);
 		AudionManger.inter.Play("Happy Rainbow Islands - Short Loop 2",true,true);

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public static class ZyManager {
+	
+	public static void CallAppExit(){
+		Application.Quit();
+	}
+}
