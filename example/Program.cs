@@ -8,7 +8,7 @@ public static class Program {
 		StartUI start = Scenes.StartScene();
 		Engine.Frame(0.02f);
 		AudioSource music = AudionManger.inter.musicSource;
-		Console.WriteLine("start: playing \"" + music.clip.name + "\" " + music.isPlaying + "; " + Buttons(start));
+		Console.WriteLine("start: playing \"" + music.clip.name + "\" " + music.isPlaying + "; " + Buttons(start) + "; analytics " + Umeng.Analytics.channelId + ", " + Umeng.GA.level);
 		Scenes.Click(start.musicButton);
 		Scenes.Click(start.soundButton);
 		Engine.Frame(0.02f);

@@ -14,9 +14,9 @@ public static class Scenes {
 	}
 
 	static UIEventListener Button(string name){
-		GameObject button = new GameObject(name);
-		button.AddComponent<UIButton>().tweenTarget = new GameObject(name + "Sprite");
-		button.GetComponent<UIButton>().tweenTarget.AddComponent<UISprite>();
+		GameObject button = new GameObject(name), sprite = new GameObject(name + "Sprite");
+		sprite.AddComponent<UISprite>();
+		button.AddComponent<UIButton>().tweenTarget = sprite;
 		return button.AddComponent<UIEventListener>();
 	}
 
