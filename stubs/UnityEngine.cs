@@ -80,8 +80,8 @@ namespace UnityEngine {
 		public Vector3 up => new Vector3(-System.MathF.Sin(angle), System.MathF.Cos(angle), 0);
 		public void Rotate(float x, float y, float z){ angle += z / Mathf.Rad2Deg; }
 		public Vector3 InverseTransformPoint(Vector3 point){
-			Vector3 d = point - position;
-			return new Vector3(d.x * up.y - d.y * up.x, d.x * up.x + d.y * up.y, d.z);
+			Vector3 d = point - position, u = up;
+			return new Vector3(d.x * u.y - d.y * u.x, d.x * u.x + d.y * u.y, d.z);
 		}
 	}
 
