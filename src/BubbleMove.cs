@@ -82,7 +82,7 @@ public class BubbleMove : MonoBehaviour {
 	public static void MoveTopOneCell(){
 		Vector3 nowToPos = inter.toPos-inter.myTransform.localPosition;
 		
-		inter.myTransform.localPosition += new Vector3(inter.myTransform.localPosition.x,GameSetting.bubbleVorSpace,inter.myTransform.localPosition.z);
+		inter.myTransform.localPosition += new Vector3(0,GameSetting.bubbleVorSpace,0);
 		
 		// Re-applies the pending offset so the queued movement carries over.
 		inter.toPos = inter.myTransform.localPosition+nowToPos;
@@ -113,7 +113,7 @@ public class BubbleMove : MonoBehaviour {
 		Vector3 storage = new Vector3(0,GameSetting.overspillHideHeight,0);
 		ObjectPool.AddParticle("Arrow_Donw",storage);
 		// The target sits one unit above the end line, just above the game-over threshold.
-		inter.toPos = new Vector3(inter.myTransform.position.x,GameManger.curRowTotal*GameSetting.bubbleVorSpace+GameSetting.bubbleEndPos+1,inter.myTransform.position.z);
+		inter.toPos = new Vector3(inter.myTransform.localPosition.x,GameManger.curRowTotal*GameSetting.bubbleVorSpace+GameSetting.bubbleEndPos+1,inter.myTransform.localPosition.z);
 	}
 	
 	public static void Rise(){
