@@ -160,11 +160,10 @@ namespace UnityEngine {
 	/// <summary>Kept in a file in the working folder, so that values outlast the run.</summary>
 	public static class PlayerPrefs {
 		const string file = "PlayerPrefs.txt";
-		static Dictionary<string, int> Read() => !File.Exists(file) ? new Dictionary<string, int>()
+		static Dictionary<string, int> values = !File.Exists(file) ? new Dictionary<string, int>()
 			: File.ReadAllLines(file).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]));
-		public static int GetInt(string key) => Read().GetValueOrDefault(key);
+		public static int GetInt(string key) => values.GetValueOrDefault(key);
 		public static void SetInt(string key, int value){
-			Dictionary<string, int> values = Read();
 			values[key] = value;
 			File.WriteAllLines(file, values.Select(pair => pair.Key + "=" + pair.Value));
 		}
