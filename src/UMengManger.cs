@@ -25,16 +25,16 @@ public class UMengManger : MonoBehaviour {
 	}
 	public void Init()
 	{
-		string ath = iosID;
-		string oid = "App Store";
+		string appKey = iosID;
+		string channelId = "App Store";
 		// Every platform except Android reports the iOS key and the App Store channel.
 		if (Application.platform == RuntimePlatform.Android)
 		{
 			//android
-			ath = androidID;
-			oid = "Google Play";
+			appKey = androidID;
+			channelId = "Google Play";
 		}
-		Umeng.Analytics.StartWithAppKeyAndChannelId( ath , oid );
+		Umeng.Analytics.StartWithAppKeyAndChannelId( appKey , channelId );
 		Umeng.Analytics.SetLogEnabled( false );
 		Umeng.GA.StartLevel("Start");
 	}
