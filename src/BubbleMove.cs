@@ -42,7 +42,7 @@ public class BubbleMove : MonoBehaviour {
 			if(endDis>maxEndDis){
 				// This moves the target down by moveSpeed per second while the field is far from
 				// the end line.
-				toPos -= -myTransform.up*-moveSpeed*Time.deltaTime;
+				toPos -= myTransform.up*moveSpeed*Time.deltaTime;
 			}
 			else{
 				// Near the line the speed is rate*0.2 of full, with rate floored at 0.2, e.g. 0.5
@@ -50,7 +50,7 @@ public class BubbleMove : MonoBehaviour {
 				float rate = endDis/maxEndDis;
 				if(rate<0.2f)rate = 0.2f;
 				if(toPos.y>GameManger.curRowTotal*GameSetting.bubbleVorSpace+GameSetting.bubbleEndPos){
-					toPos -= -myTransform.up*-moveSpeed*Time.deltaTime*rate*0.2f;
+					toPos -= myTransform.up*moveSpeed*Time.deltaTime*rate*0.2f;
 				}
 			}
 			
@@ -110,15 +110,13 @@ public class BubbleMove : MonoBehaviour {
 	}
 	
 	public static void AcceleratedDecline(){
-		Vector3 storage = new Vector3(0,GameSetting.overspillHideHeight,0);
-		ObjectPool.AddParticle("Arrow_Donw",storage);
+		ObjectPool.AddParticle("Arrow_Donw",new Vector3(0,GameSetting.overspillHideHeight,0));
 		// The target sits one unit above the end line, just above the game-over threshold.
 		inter.toPos = new Vector3(inter.myTransform.localPosition.x,GameManger.curRowTotal*GameSetting.bubbleVorSpace+GameSetting.bubbleEndPos+1,inter.myTransform.localPosition.z);
 	}
 	
 	public static void Rise(){
-		Vector3 storage = new Vector3(0,-GameSetting.overspillHideHeight,0);
-		ObjectPool.AddParticle("Arrow_Up",storage);
+		ObjectPool.AddParticle("Arrow_Up",new Vector3(0,-GameSetting.overspillHideHeight,0));
 		inter.toPos = inter.transform.localPosition+inter.transform.up*GameSetting.risePropsDis;
 	}
 }
