@@ -71,12 +71,12 @@ public class BubbleMove : MonoBehaviour {
 	
 	public static void HitUp(){
 		// The push-up is 20% of the remaining distance, clamped to 20..40.
-		float hvSpace = endDistance*0.2f;
-		if(hvSpace>40f)hvSpace = 40f;
-		if(hvSpace<20f){
-			hvSpace = 20f;
+		float pushDistance = endDistance*0.2f;
+		if(pushDistance>40f)pushDistance = 40f;
+		if(pushDistance<20f){
+			pushDistance = 20f;
 		}
-		inter.toPos = inter.transform.localPosition+inter.transform.up*hvSpace;
+		inter.toPos = inter.transform.localPosition+inter.transform.up*pushDistance;
 	}
 	
 	public static void MoveTopOneCell(){
