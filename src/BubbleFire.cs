@@ -182,8 +182,7 @@ public class BubbleFire : MonoBehaviour {
 		if(isFireProps){
 			return;
 		}
-		ItemDate temp = new ItemDate();
-		temp = curItemDate;
+		ItemDate temp = curItemDate;
 		curItemDate = nextItemDate;
 		nextItemDate = temp;	
 	}
