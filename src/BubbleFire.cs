@@ -145,12 +145,12 @@ public class BubbleFire : MonoBehaviour {
 	List<PathPoint> GetAroundPosInList(PathPoint point,List<ItemListPosition> listPoss,ItemListPosition startPos,ItemListPosition endPos){
 		List<PathPoint> resultPoints = new List<PathPoint>();
 		
-		ItemListPosition[] result = GameManger.GetAroundAllItemListPos(point.listPos);
+		ItemListPosition[] aroundPoss = GameManger.GetAroundAllItemListPos(point.listPos);
 		
-		for(int i=0;i<result.Length;i++){
-			if(BobbleTools.ListContainsListPos(listPoss,result[i])){
-				PathPoint pathPoint = PathPoint.Create(GameManger.BubbleRadiusDistance(result[i],startPos),GameManger.BubbleRadiusDistance(result[i],endPos));	
-				pathPoint.listPos = result[i];
+		for(int i=0;i<aroundPoss.Length;i++){
+			if(BobbleTools.ListContainsListPos(listPoss,aroundPoss[i])){
+				PathPoint pathPoint = PathPoint.Create(GameManger.BubbleRadiusDistance(aroundPoss[i],startPos),GameManger.BubbleRadiusDistance(aroundPoss[i],endPos));	
+				pathPoint.listPos = aroundPoss[i];
 				resultPoints.Add(pathPoint);
 			}
 		}
@@ -191,12 +191,12 @@ public class BubbleFire : MonoBehaviour {
 		if((curItemDate.itemType == ItemType.props&&curItemDate.propsType==PropsType.steelBall)||fireing){
 			return;
 		}
-		ItemDate temp = new ItemDate();
-		temp.itemType = ItemType.props;
-		temp.propsType = PropsType.steelBall;
-		temp.itemTexture = BobbleTools.GetItemTexture(temp,GameManger.curLevelContainer.textureContainer);
+		ItemDate steelBall = new ItemDate();
+		steelBall.itemType = ItemType.props;
+		steelBall.propsType = PropsType.steelBall;
+		steelBall.itemTexture = BobbleTools.GetItemTexture(steelBall,GameManger.curLevelContainer.textureContainer);
 		nextItemDate = curItemDate;
-		curItemDate = temp;
+		curItemDate = steelBall;
 		isFireProps = true;
 	}
 	
